@@ -25,7 +25,7 @@ namespace Varwin
         	logger.Log("?x{/fiEK8o:Qru4.=0Py");
         	Collection.Get(36).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(16.85351, -59.06527, 14.12947));
         	logger.Log("vj4.jf*S{$HpCp=T^28T");
-        	Collection.Get(93).Play();
+        	((dynamic)Collection.Get(93)).Play();
         	BlocklyLogger.ExitScope(logger);
         	yield break;
         }
@@ -34,7 +34,7 @@ namespace Varwin
         {
         	var logger = BlocklyLogger.EnterScope("Kz/i^m{Ea2M3R[C]iqW-");
         	logger.Log("u0CwAd=-QQGP;amjrv8$");
-        	Collection.Get(93).Play();
+        	((dynamic)Collection.Get(93)).Play();
         	logger.Log("0g1zG?K7-ov;aNYOtQWD");
         	Collection.Get(18).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(16.85351, -59.06527, 14.12947));
         	BlocklyLogger.ExitScope(logger);
@@ -45,7 +45,7 @@ namespace Varwin
         {
         	var logger = BlocklyLogger.EnterScope("mp7Ts?ayh?uY_c=*kYFu");
         	logger.Log("`(?1z:?|^Sjp}ev^WiTU");
-        	Collection.Get(93).Play();
+        	((dynamic)Collection.Get(93)).Play();
         	logger.Log("/*47?I7]@Q1DdjApz.mr");
         	Collection.Get(97).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(16.85351, -59.06527, 14.12947));
         	BlocklyLogger.ExitScope(logger);
@@ -56,7 +56,7 @@ namespace Varwin
         {
         	var logger = BlocklyLogger.EnterScope("!DQ}y|[50u_0E1/(:iy(");
         	logger.Log("r_7N1v[%cDvR@{9hZg-w");
-        	Collection.Get(93).Play();
+        	((dynamic)Collection.Get(93)).Play();
         	logger.Log("H5d$lR;S%:CDr.;?Cxsq");
         	Collection.Get(95).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(16.85351, -59.06527, 14.12947));
         	BlocklyLogger.ExitScope(logger);
@@ -67,7 +67,7 @@ namespace Varwin
         {
         	var logger = BlocklyLogger.EnterScope(";GyHl3iv+Hh3Ux[1![:3");
         	logger.Log("l486`N/lb;e4ZK}9UN?u");
-        	Collection.Get(93).Play();
+        	((dynamic)Collection.Get(93)).Play();
         	logger.Log("LmP9pL6htrX4c1[]R~Vf");
         	Collection.Get(99).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(16.85351, -59.06527, 14.12947));
         	BlocklyLogger.ExitScope(logger);

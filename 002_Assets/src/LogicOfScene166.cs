@@ -25,13 +25,13 @@ using Varwin.Core.Behaviours.Helper;
 
 namespace Varwin
 {
-	public class LogicOfScene166 : SceneLogic
+	public partial class LogicOfScene166 : SceneLogic
 	{
 		private IEnumerator OnObjectTouchedHandler1(Wrapper sender)
 		{
 			IBlocklyLogger logger = BlocklyLogger.EnterScope("WS.VLYWyLWmaM;kRoI]H");
 			logger.Log("jh:x%y@9$2+v~l0a6q`^");
-			Collection.Get(100).Play();
+			((dynamic)Collection.Get(100)).Play();
 			logger.Log("3Jgmzq7pn/,9YSZxC$wc");
 			Collection.Get(91).GetBehaviour<MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(16.85351 , -59.06527 , 14.12947));
 			logger.Log("(F1x$@0)C47{h[,]072[");
@@ -41,7 +41,7 @@ namespace Varwin
 			logger.Log("nLn:36jTCx-JRZNZ~q%O");
 			yield return StartCoroutine(Collection.Get(104).GetBehaviour<MotionBehaviour>().MoveByAxisAtDistance(MotionBehaviour.Axis.X , 7, 2));
 			logger.Log("A+4qAOTAHHCW]R_i^*eS");
-			Collection.Get(105).Play();
+			((dynamic)Collection.Get(105)).Play();
 			BlocklyLogger.ExitScope(logger);
 		}
 

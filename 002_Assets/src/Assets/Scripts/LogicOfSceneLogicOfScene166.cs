@@ -1,7 +1,7 @@
 using System.Collections;
 using Varwin;
 using Varwin.Core.Behaviours.ConstructorLib;
-using Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour;
+using static Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour;
 using UnityEngine;
 using System.Collections.Generic;
 

@@ -21,7 +21,7 @@ namespace Varwin
             (Collection.Get(36).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>() as dynamic).SetPosition(DynamicCast.ConvertToVector3(16.85351, -59.06527, 14.12947));
             logger.Log(@"mwSBnr4]O+6zo0/FjAKn");
             (Collection.Get(92).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>() as dynamic).MoveByAxisWithSpeed(
-                Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour.Axis.y,
+                Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour.Axis.Y,
                 -10
             );
             BlocklyLogger.ExitScope(logger);
