@@ -91,9 +91,9 @@ namespace UnityEngine
     {
         private static readonly List<Coroutine> running = new List<Coroutine>();
 
-        public static bool Idle => running.Count == 0;
+        internal static bool Idle => running.Count == 0;
 
-        public static void Clear() => running.Clear();
+        internal static void Clear() => running.Clear();
 
         internal static Coroutine Start(IEnumerator routine)
         {
@@ -104,7 +104,7 @@ namespace UnityEngine
         }
 
         /// <summary>Runs frames until no coroutine is left, or for that many seconds of scene time.</summary>
-        public static void Run(float seconds)
+        internal static void Run(float seconds)
         {
             for (var time = 0f; time < seconds && !Idle; time += Time.deltaTime)
                 foreach (var coroutine in running.ToArray())
