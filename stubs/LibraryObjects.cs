@@ -24,7 +24,7 @@ namespace Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2
 
         public Player.Gravity GravitySetter { get; set; } = Player.Gravity.GravityOn;
 
-        public void TeleportToObject(Wrapper target) => GetGameObject().transform.position = target.GetGameObject().transform.position;
+        public void TeleportToObject(Wrapper target) => GetBehaviour<MotionBehaviour>().TeleportTo(target);
 
         public override string ToString() => base.ToString() + $", gravity {GravitySetter}";
     }
@@ -55,7 +55,8 @@ namespace Varwin.Public
 
         private IEnumerator MoveTowards(float speed, Wrapper target)
         {
-            yield return GetBehaviour<MotionBehaviour>().StartCoroutine(GetBehaviour<MotionBehaviour>().MoveToObjectAtSpeed(target, speed));
+            var motion = GetBehaviour<MotionBehaviour>();
+            yield return motion.StartCoroutine(motion.MoveToObjectAtSpeed(target, speed));
             VarwinBot_bdf38dd8_BotTargetReached?.Invoke(target, this);
         }
 

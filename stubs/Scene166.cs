@@ -54,9 +54,10 @@ namespace Varwin
         public void Act(int id, string eventName)
         {
             var wrapper = Logic.Collection.Get(id) ?? throw new ArgumentException($"scene 166 has no object {id}");
-            var source = Sources(wrapper).FirstOrDefault(s => s.GetType().GetEvent(eventName) != null)
-                         ?? throw new ArgumentException($"object {id} ({wrapper.GetType().Name}) has no event {eventName}");
-            var parameters = source.GetType().GetEvent(eventName).EventHandlerType.GetMethod("Invoke").GetParameters();
+            var (source, raised) = Sources(wrapper).Select(s => (s, s.GetType().GetEvent(eventName))).FirstOrDefault(pair => pair.Item2 != null);
+            if (raised == null)
+                throw new ArgumentException($"object {id} ({wrapper.GetType().Name}) has no event {eventName}");
+            var parameters = raised.EventHandlerType.GetMethod("Invoke").GetParameters();
             Subscribers(source, eventName)?.DynamicInvoke(parameters.Select(p => p.ParameterType == typeof(object) ? Hand : wrapper).ToArray());
             Frames.Run(ActionSeconds);
         }
