@@ -11,13 +11,9 @@ namespace Varwin
 	using Varwin.PUN;
 	
 	using GifzTechnologies.GIFPlayerForUnity;
-	using System.Collections;
-	using System.Collections.Generic;
 	using UnityEngine.Android;
-	using UnityEngine;
 	using UnityEngine.SceneManagement;
 	using Varwin.Core.Logic.ZeroApi;
-	using Varwin.Core.Logic.ZeroApi.DataObjects;
 	using Varwin.Core.Utils;
 	using Varwin.ThirdParty.GifzTechnologies.GIFPlayerForUnity.Scripts;
 	
