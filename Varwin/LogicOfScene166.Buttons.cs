@@ -9,31 +9,31 @@ namespace Varwin
     {
         private IEnumerator ButtonPressedHandler4(Wrapper sender)
         {
-            IBlocklyLogger ___logger5 = BlocklyLogger.EnterScope("5MbqFNww+Q7a,Vul++=F");
-            ___logger5.Log("t[myI!fXnv+QF[pp_t44"); ((dynamic) Collection.Get(2)).TeleportToObject((Wrapper) (Collection.Get(52)));
-            ___logger5.Log("UL!9Sa[hCTo]t:Qb)?xd"); ((dynamic) Collection.Get(52).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).KinematicSetter = PhysicsBehaviour.Kinematic.On;
-            ___logger5.Log("0|I26)[Q.+E~u2LQy}7I"); ((dynamic) Collection.Get(52).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).ObstacleSetter = PhysicsBehaviour.Obstacle.On;
-            ___logger5.Log(":9*=kU0CX+KwGiKb?A+f"); ((dynamic) Collection.Get(2)).GravitySetter = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.Gravity.GravityOff");
-            BlocklyLogger.ExitScope(___logger5);
+            IBlocklyLogger logger = BlocklyLogger.EnterScope("5MbqFNww+Q7a,Vul++=F");
+            logger.Log("t[myI!fXnv+QF[pp_t44"); ((dynamic) Collection.Get(2)).TeleportToObject((Wrapper) (Collection.Get(52)));
+            logger.Log("UL!9Sa[hCTo]t:Qb)?xd"); ((dynamic) Collection.Get(52).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).KinematicSetter = PhysicsBehaviour.Kinematic.On;
+            logger.Log("0|I26)[Q.+E~u2LQy}7I"); ((dynamic) Collection.Get(52).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.PhysicsBehaviour>()).ObstacleSetter = PhysicsBehaviour.Obstacle.On;
+            logger.Log(":9*=kU0CX+KwGiKb?A+f"); ((dynamic) Collection.Get(2)).GravitySetter = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.Gravity.GravityOff");
+            BlocklyLogger.ExitScope(logger);
             yield break;
         }
 
         private IEnumerator ButtonPressedHandler5(Wrapper sender)
         {
-            IBlocklyLogger ___logger6 = BlocklyLogger.EnterScope("ejSWp|A],+adcdh3aKiF");
-            ___logger6.Log("c90Ac2h:@*qvAS$sd_#7"); ((dynamic) Collection.Get(12).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.ScaleBehaviour>()).SetScale(DynamicCast.ConvertToVector3(0, 0, 0));
-            ___logger6.Log("ncLFty8`vm01^RM=i-kK"); yield return StartCoroutine(((dynamic) Collection.Get(11).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.ScaleBehaviour>()).ScaleUpToForTime(DynamicCast.ConvertToVector3(0, 0, 0), 2));
-            ___logger6.Log("j-t~lM-i9YHtrZo36@m|"); ((dynamic) Collection.Get(6)).VarwinBot_bdf38dd8_MoveTowardsObject(DynamicValueDictionary.Get("Varwin.Public.VarwinBot.MovementPace.Run"), Collection.Get(2));
-            BlocklyLogger.ExitScope(___logger6);
+            IBlocklyLogger logger = BlocklyLogger.EnterScope("ejSWp|A],+adcdh3aKiF");
+            logger.Log("c90Ac2h:@*qvAS$sd_#7"); ((dynamic) Collection.Get(12).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.ScaleBehaviour>()).SetScale(DynamicCast.ConvertToVector3(0, 0, 0));
+            logger.Log("ncLFty8`vm01^RM=i-kK"); yield return StartCoroutine(((dynamic) Collection.Get(11).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.ScaleBehaviour>()).ScaleUpToForTime(DynamicCast.ConvertToVector3(0, 0, 0), 2));
+            logger.Log("j-t~lM-i9YHtrZo36@m|"); ((dynamic) Collection.Get(6)).VarwinBot_bdf38dd8_MoveTowardsObject(DynamicValueDictionary.Get("Varwin.Public.VarwinBot.MovementPace.Run"), Collection.Get(2));
+            BlocklyLogger.ExitScope(logger);
         }
 
         private IEnumerator ButtonPressedHandler6(Wrapper sender)
         {
-            IBlocklyLogger ___logger7 = BlocklyLogger.EnterScope("su8=ib_k*#$Z@i0Q2%`v");
-            ___logger7.Log("U#{o9*jx@[N3A_Z%E_rf"); ((dynamic) Collection.Get(2)).GravitySetter = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.Gravity.GravityOn");
-            ___logger7.Log("gP}4jT9s7n!8K)m`t.02"); ((dynamic) Collection.Get(2)).TeleportToObject((Wrapper) (Collection.Get(174)));
-            ___logger7.Log("igM]_/xxnf$srkg%xyk^"); ((dynamic) Collection.Get(97).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>()).SetPosition(DynamicCast.ConvertToVector3(-61.116, 1.817245, -0.04712122));
-            BlocklyLogger.ExitScope(___logger7);
+            IBlocklyLogger logger = BlocklyLogger.EnterScope("su8=ib_k*#$Z@i0Q2%`v");
+            logger.Log("U#{o9*jx@[N3A_Z%E_rf"); ((dynamic) Collection.Get(2)).GravitySetter = DynamicValueDictionary.Get("Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.Gravity.GravityOn");
+            logger.Log("gP}4jT9s7n!8K)m`t.02"); ((dynamic) Collection.Get(2)).TeleportToObject((Wrapper) (Collection.Get(174)));
+            logger.Log("igM]_/xxnf$srkg%xyk^"); ((dynamic) Collection.Get(97).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>()).SetPosition(DynamicCast.ConvertToVector3(-61.116, 1.817245, -0.04712122));
+            BlocklyLogger.ExitScope(logger);
             yield break;
         }
 
@@ -44,19 +44,19 @@ namespace Varwin
 
         private IEnumerator ButtonPressedHandler8(Wrapper sender)
         {
-            IBlocklyLogger ___logger9 = BlocklyLogger.EnterScope("B7ssie:*==b-MV{0$Qes");
-            ___logger9.Log("DeuJU;NIs?2ziyp!mT*|"); yield return StartCoroutine(((dynamic) Collection.Get(36).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>()).MoveToObjectAtSpeed(Collection.Get(81), 5));
-            ___logger9.Log("G]Tl?{b%xoLZD=kQaMVP"); ((dynamic) Collection.Get(81).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>()).SetPosition(DynamicCast.ConvertToVector3(-87.08348, -8.027334, 28.04789));
-            BlocklyLogger.ExitScope(___logger9);
+            IBlocklyLogger logger = BlocklyLogger.EnterScope("B7ssie:*==b-MV{0$Qes");
+            logger.Log("DeuJU;NIs?2ziyp!mT*|"); yield return StartCoroutine(((dynamic) Collection.Get(36).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>()).MoveToObjectAtSpeed(Collection.Get(81), 5));
+            logger.Log("G]Tl?{b%xoLZD=kQaMVP"); ((dynamic) Collection.Get(81).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>()).SetPosition(DynamicCast.ConvertToVector3(-87.08348, -8.027334, 28.04789));
+            BlocklyLogger.ExitScope(logger);
         }
 
         private IEnumerator ButtonPressedHandler9(Wrapper sender)
         {
-            IBlocklyLogger ___logger10 = BlocklyLogger.EnterScope("%nl3IRqfI6M!}vq$wIg}");
-            ___logger10.Log("c;X{.[{+.=?I-]fF~rjt"); yield return StartCoroutine(((dynamic) Collection.Get(82)).SetStateOn());
-            ___logger10.Log("v}0%]+5~b2rx!7b5oe=r"); ((dynamic) Collection.Get(82)).SetColor = new UnityEngine.Color(0.83f, 0.03f, 0.03f, 1f);
-            ___logger10.Log("-U+5iciFBd|^J$u{BM=|"); ((dynamic) Collection.Get(72).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>()).SetPosition(DynamicCast.ConvertToVector3(-89.86168, -1.85841, 43.89088));
-            BlocklyLogger.ExitScope(___logger10);
+            IBlocklyLogger logger = BlocklyLogger.EnterScope("%nl3IRqfI6M!}vq$wIg}");
+            logger.Log("c;X{.[{+.=?I-]fF~rjt"); yield return StartCoroutine(((dynamic) Collection.Get(82)).SetStateOn());
+            logger.Log("v}0%]+5~b2rx!7b5oe=r"); ((dynamic) Collection.Get(82)).SetColor = new UnityEngine.Color(0.83f, 0.03f, 0.03f, 1f);
+            logger.Log("-U+5iciFBd|^J$u{BM=|"); ((dynamic) Collection.Get(72).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>()).SetPosition(DynamicCast.ConvertToVector3(-89.86168, -1.85841, 43.89088));
+            BlocklyLogger.ExitScope(logger);
         }
     }
 }
