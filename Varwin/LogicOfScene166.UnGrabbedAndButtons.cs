@@ -18,9 +18,9 @@ namespace Varwin
         {
             var logger = BlocklyLogger.EnterScope(@"ch1f#55M7F2ac.xOg(Tl");
             logger.Log(@"0o1MN[=ky*Cw~|jeo4xs");
-            (Collection.Get(36).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>() as dynamic).SetPosition(DynamicCast.ConvertToVector3(16.85351, -59.06527, 14.12947));
+            Collection.Get(36).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(16.85351, -59.06527, 14.12947));
             logger.Log(@"mwSBnr4]O+6zo0/FjAKn");
-            (Collection.Get(92).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>() as dynamic).MoveByAxisWithSpeed(
+            Collection.Get(92).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().MoveByAxisWithSpeed(
                 Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour.Axis.Y,
                 -10
             );
@@ -31,7 +31,7 @@ namespace Varwin
         {
             var logger = BlocklyLogger.EnterScope(@"GX^N.=y1OvCjp0ClN%=H");
             logger.Log(@"b^c|_bCkjWc5_5tdC`:s");
-            (Collection.Get(172).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>() as dynamic).SetPosition(DynamicCast.ConvertToVector3(-18.8388, 1.639154, 88.37169));
+            Collection.Get(172).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(-18.8388, 1.639154, 88.37169));
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -39,7 +39,7 @@ namespace Varwin
         {
             var logger = BlocklyLogger.EnterScope(@"p:56zXsV.fbpzYWeL_%O");
             logger.Log(@"%wbQuYXcjWopG5pkq^dk");
-            (Collection.Get(91).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>() as dynamic).SetPosition(DynamicCast.ConvertToVector3(16.85351, -59.06527, 14.12947));
+            Collection.Get(91).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(16.85351, -59.06527, 14.12947));
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -47,7 +47,7 @@ namespace Varwin
         {
             var logger = BlocklyLogger.EnterScope(@"~idJ-wg#tt5K9}}8eoii");
             logger.Log(@"{1*#A]0~S+vHRs}n:e+I");
-            (Collection.Get(171).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>() as dynamic).SetPosition(DynamicCast.ConvertToVector3(-18.8388, 1.639154, 88.37169));
+            Collection.Get(171).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(-18.8388, 1.639154, 88.37169));
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -55,7 +55,7 @@ namespace Varwin
         {
             var logger = BlocklyLogger.EnterScope(@"9iucV+UNYccmL`qt?_ny");
             logger.Log(@"0;^_}QhQP/!b)iL]MLPc");
-            (Collection.Get(95).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>() as dynamic).SetPosition(DynamicCast.ConvertToVector3(16.85351, -59.06527, 14.12947));
+            Collection.Get(95).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(16.85351, -59.06527, 14.12947));
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -63,7 +63,7 @@ namespace Varwin
         {
             var logger = BlocklyLogger.EnterScope(@",@=G;IfixN8`(au5gE2P");
             logger.Log(@"kU+|i{(5XUc?:e4zxX3x");
-            (Collection.Get(170).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>() as dynamic).SetPosition(DynamicCast.ConvertToVector3(-18.8388, 1.639154, 88.37169));
+            Collection.Get(170).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(-18.8388, 1.639154, 88.37169));
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -71,7 +71,7 @@ namespace Varwin
         {
             var logger = BlocklyLogger.EnterScope(@"]bd35;loJt!4iXvYV^8f");
             logger.Log(@"8*Nr3Q(`6ySi8BSlaDMX");
-            (Collection.Get(99).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>() as dynamic).SetPosition(DynamicCast.ConvertToVector3(16.85351, -59.06527, 14.12947));
+            Collection.Get(99).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(16.85351, -59.06527, 14.12947));
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -79,7 +79,7 @@ namespace Varwin
         {
             var logger = BlocklyLogger.EnterScope(@"2aK{{/X+O4Rbh_C:n;Bd");
             logger.Log(@";$n5rp=%SIMa{Rr]5i%S");
-            (Collection.Get(173).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>() as dynamic).SetPosition(DynamicCast.ConvertToVector3(-18.8388, 1.639154, 88.37169));
+            Collection.Get(173).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(-18.8388, 1.639154, 88.37169));
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -91,7 +91,7 @@ namespace Varwin
             logger.Log(@"F$KIfe3d067.KK^Rdn~^");
             (Collection.Get(2) as dynamic).GravitySetter = DynamicValueDictionary.Get(@"Varwin.Types.Player_02ee52372e1f4808989462dffbeee1a2.Player.Gravity.GravityOff");
             logger.Log(@"Hcs4ZegY(T%suQVb}:Ui");
-            (Collection.Get(160).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>() as dynamic).SetPosition(DynamicCast.ConvertToVector3(-18.8388, 1.639154, 88.37169));
+            Collection.Get(160).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(-18.8388, 1.639154, 88.37169));
             BlocklyLogger.ExitScope(logger);
             yield break;
         }
@@ -110,7 +110,7 @@ namespace Varwin
         {
             var logger = BlocklyLogger.EnterScope("]?E74?BJb-e5:um+hdVg");
             logger.Log("1JjW@}OzJd-HkW_a3StN");
-            yield return StartCoroutine((Collection.Get(36).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>() as dynamic).MoveToObjectAtSpeed(Collection.Get(81), 5)); 
+            yield return StartCoroutine(Collection.Get(36).GetBehaviour<Varwin.Core.Behaviours.ConstructorLib.MotionBehaviour>().MoveToObjectAtSpeed(Collection.Get(81), 5)); 
             BlocklyLogger.ExitScope(logger);
         }
     }
