@@ -21,11 +21,11 @@ namespace Varwin
             logger.Log(@"?e2h#`wTmZCXy}*5D)wu");
             ((dynamic)Collection.Get(16)).SetColor = new Color(0.22f, 0.83f, 0.03f, 1f);
             logger.Log(@"Pgdo7CY7O!5A,kI|Nab^");
-            yield return StartCoroutine(((dynamic)Collection.Get(18).GetBehaviour<MotionBehaviour>()).MoveToObjectAtSpeed(Collection.Get(20), 5));
+            yield return StartCoroutine(Collection.Get(18).GetBehaviour<MotionBehaviour>().MoveToObjectAtSpeed(Collection.Get(20), 5));
             logger.Log(@"CD`;*lbT|$=)J!}gF#:/");
-            ((dynamic)Collection.Get(20).GetBehaviour<MotionBehaviour>()).SetPosition(DynamicCast.ConvertToVector3(-87.08348, -28.85149, 5.14699));
+            Collection.Get(20).GetBehaviour<MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(-87.08348, -28.85149, 5.14699));
             logger.Log(@"+JK2P?C}X|)yvjv/}He#");
-            ((dynamic)Collection.Get(17).GetBehaviour<MotionBehaviour>()).SetPosition(DynamicCast.ConvertToVector3(-87.08348, 0.9438668, 32.6822));
+            Collection.Get(17).GetBehaviour<MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(-87.08348, 0.9438668, 32.6822));
             BlocklyLogger.ExitScope(logger);
         }
 
@@ -41,7 +41,7 @@ namespace Varwin
             logger.Log(@"UIJ3Xgl:u**SKvoyuu:j");
             ((dynamic)Collection.Get(84)).SetColor = new Color(0.22f, 0.83f, 0.03f, 1f);
             logger.Log(@"z|[54Mhh72VI5v(C6XMB");
-            ((dynamic)Collection.Get(74).GetBehaviour<MotionBehaviour>()).SetPosition(DynamicCast.ConvertToVector3(-89.86168, -1.85841, 43.89088));
+            Collection.Get(74).GetBehaviour<MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(-89.86168, -1.85841, 43.89088));
             BlocklyLogger.ExitScope(logger);
         }
 
@@ -57,7 +57,7 @@ namespace Varwin
             logger.Log(@"w-O-f(2u|6J1%`-/K:F}");
             ((dynamic)Collection.Get(25)).SetColor = new Color(1f, 0f, 0f, 1f);
             logger.Log(@"*^2s!f*Pl((5Kcw6-$FT");
-            ((dynamic)Collection.Get(24).GetBehaviour<MotionBehaviour>()).SetPosition(DynamicCast.ConvertToVector3(-87.08348, 0.9438668, 32.6822));
+            Collection.Get(24).GetBehaviour<MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(-87.08348, 0.9438668, 32.6822));
             BlocklyLogger.ExitScope(logger);
         }
 
@@ -73,7 +73,7 @@ namespace Varwin
             logger.Log(@"Pe{}FI%]sCe:NP?a_PRf");
             ((dynamic)Collection.Get(86)).SetColor = new Color(1f, 0f, 0f, 1f);
             logger.Log(@"B|?S}Jxq7QRHssFT@Y-z");
-            ((dynamic)Collection.Get(76).GetBehaviour<MotionBehaviour>()).SetPosition(DynamicCast.ConvertToVector3(-89.86168, -1.85841, 43.89088));
+            Collection.Get(76).GetBehaviour<MotionBehaviour>().SetPosition(DynamicCast.ConvertToVector3(-89.86168, -1.85841, 43.89088));
             BlocklyLogger.ExitScope(logger);
         }
     }
